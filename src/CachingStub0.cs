@@ -51,11 +51,11 @@ public static class CachingStub0
 	public static unsafe IDictionary<string, IEnumerable<nint>> GetCatalogIndex()
 	{
 		Dictionary<string, IEnumerable<nint>> index = new Dictionary<string, IEnumerable<nint>>();
-		index.Add("NationalInstruments.FeatureToggles.IFeatureTogglesProvider", new nint[1] { (nint)(delegate*<ComposablePartDefinition>)(&PartDefinitions0.k) });
-		index.Add("NationalInstruments.PefSupervisor.EngineCallbackManager", new nint[1] { (nint)(delegate*<ComposablePartDefinition>)(&PartDefinitions0.l) });
-		index.Add("NationalInstruments.PefSupervisor.IPefEngine", new nint[1] { (nint)(delegate*<ComposablePartDefinition>)(&PartDefinitions0.m) });
-		index.Add("NationalInstruments.Core.IEventSourceProvider", new nint[1] { (nint)(delegate*<ComposablePartDefinition>)(&PartDefinitions0.n) });
-		index.Add("NationalInstruments.Skyline.MessageBus.Interfaces.ILvConversion", new nint[1] { (nint)(delegate*<ComposablePartDefinition>)(&PartDefinitions0.o) });
+		index.Add("NationalInstruments.FeatureToggles.IFeatureTogglesProvider", new nint[1] { (nint)(delegate*<ComposablePartDefinition>)(&PartDefinitions0.FeatureTogglesProviderPart) });
+		index.Add("NationalInstruments.PefSupervisor.EngineCallbackManager", new nint[1] { (nint)(delegate*<ComposablePartDefinition>)(&PartDefinitions0.EngineCallbackManagerPart) });
+		index.Add("NationalInstruments.PefSupervisor.IPefEngine", new nint[1] { (nint)(delegate*<ComposablePartDefinition>)(&PartDefinitions0.PefEnginePart) });
+		index.Add("NationalInstruments.Core.IEventSourceProvider", new nint[1] { (nint)(delegate*<ComposablePartDefinition>)(&PartDefinitions0.EventSourceProviderPart) });
+		index.Add("NationalInstruments.Skyline.MessageBus.Interfaces.ILvConversion", new nint[1] { (nint)(delegate*<ComposablePartDefinition>)(&PartDefinitions0.LvConversionPart) });
 		return index;
 	}
 

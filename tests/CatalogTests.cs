@@ -53,12 +53,12 @@ public class CatalogTests
 	[Fact]
 	public void PartDefinitionsCarryImportsDisposalAndPolicy()
 	{
-		Assert.Empty(PartDefinitions0.k().ImportDefinitions);
-		Assert.Empty(PartDefinitions0.n().ImportDefinitions);
-		Assert.Empty(PartDefinitions0.o().ImportDefinitions);
-		Assert.True(ReflectionModelServices.IsDisposalRequired(PartDefinitions0.m()));
-		Assert.False(ReflectionModelServices.IsDisposalRequired(PartDefinitions0.l()));
-		IDictionary<string, object> metadata = PartDefinitions0.n().Metadata;
+		Assert.Empty(PartDefinitions0.FeatureTogglesProviderPart().ImportDefinitions);
+		Assert.Empty(PartDefinitions0.EventSourceProviderPart().ImportDefinitions);
+		Assert.Empty(PartDefinitions0.LvConversionPart().ImportDefinitions);
+		Assert.True(ReflectionModelServices.IsDisposalRequired(PartDefinitions0.PefEnginePart()));
+		Assert.False(ReflectionModelServices.IsDisposalRequired(PartDefinitions0.EngineCallbackManagerPart()));
+		IDictionary<string, object> metadata = PartDefinitions0.EventSourceProviderPart().Metadata;
 		Assert.Equal(CreationPolicy.Shared, metadata["System.ComponentModel.Composition.CreationPolicy"]);
 		Assert.Equal("", metadata["RootContainer"]);
 	}
@@ -84,7 +84,7 @@ public class CatalogTests
 	[Fact]
 	public void ImportDefinitionsNameTheCompositionHost()
 	{
-		foreach (ComposablePartDefinition part in new[] { PartDefinitions0.l(), PartDefinitions0.m() })
+		foreach (ComposablePartDefinition part in new[] { PartDefinitions0.EngineCallbackManagerPart(), PartDefinitions0.PefEnginePart() })
 		{
 			ContractBasedImportDefinition import = (ContractBasedImportDefinition)Assert.Single(part.ImportDefinitions);
 			Assert.Equal("NationalInstruments.Composition.ICompositionHost", import.ContractName);
