@@ -12,8 +12,7 @@ internal abstract class StandardDictionaryGeneratorStub
 	/// </summary>
 	internal static Dictionary<string, object> Create0()
 	{
-		Dictionary<string, object> dictionary = new Dictionary<string, object>(0);
-		return dictionary;
+		return new Dictionary<string, object>(0);
 	}
 
 	/// <summary>
@@ -134,9 +133,5 @@ internal abstract class StandardDictionaryGeneratorStub
 			{ key8, value8 },
 			{ key9, value9 }
 		};
-	}
-
-	public StandardDictionaryGeneratorStub()
-	{
 	}
 }
